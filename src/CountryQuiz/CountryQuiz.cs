@@ -91,7 +91,7 @@ namespace CountryQuiz
 						inA = PABCSystem.PABCSystem.Random(names + 1);
 						// The recursive call rechecks the new value against the whole list. The
 						// loop here then goes on comparing that result with the remaining slots.
-						inA = Proof(inQuestionNum.Clone(), ref inA);
+						result = inA = Proof(inQuestionNum.Clone(), ref inA);
 					}
 					else
 						result = inA;
@@ -114,6 +114,16 @@ namespace CountryQuiz
 		public static int names;
 		
 		public static int resultIndex;
+		
+		public static tCity city;
+		
+		public static tCountry country;
+		
+		public static tAnswer answer;
+		
+		public static tResult myResult;
+		
+		public static tQuestionNum questionNum;
 		
 		/// <summary>
 		/// Record buffer for one country/capital pair read from a data file.
@@ -502,6 +512,12 @@ namespace CountryQuiz
 				city = new tCity();
 			if ((object)country == null)
 				country = new tCountry();
+		}
+		public static void Main()
+		{
+			InitializeRuntime();
+			InitializeData();
+			RunQuiz();
 		}
 		public CountryQuiz()
 		{

@@ -9,6 +9,8 @@ namespace CountryQuiz
 {
 	public sealed partial class tQuestionNum : IEnumerable, IEnumerable<int>
 	{
+		public int[] NullBasedArray;
+		
 		/// <summary>
 		/// Fixed-size wrapper over 10 ints holding the country index asked in each round. It is
 		/// indexed from zero.
@@ -85,6 +87,8 @@ namespace CountryQuiz
 	}//class
 	public sealed partial class tCity : IEnumerable, IEnumerable<String>
 	{
+		public string[] NullBasedArray;
+		
 		void InitComplexTypes()
 		{
 		}
@@ -156,6 +160,8 @@ namespace CountryQuiz
 	}//class
 	public sealed partial class tCountry : IEnumerable, IEnumerable<String>
 	{
+		public string[] NullBasedArray;
+		
 		void InitComplexTypes()
 		{
 		}
@@ -221,6 +227,8 @@ namespace CountryQuiz
 	}//class
 	public sealed partial class tResult : IEnumerable, IEnumerable<String>
 	{
+		public string[] NullBasedArray;
+		
 		void InitComplexTypes()
 		{
 		}
@@ -286,6 +294,8 @@ namespace CountryQuiz
 	}//class
 	public sealed partial class tAnswer : IEnumerable, IEnumerable<String>
 	{
+		public string[] NullBasedArray;
+		
 		void InitComplexTypes()
 		{
 		}
