@@ -466,6 +466,7 @@ namespace CountryQuiz
 				myResult[resultIndex] = fromResultFile;
 				resultIndex++;
 			}
+			PABCSystem.PABCSystem.Close(fResult);
 			PABCSystem.PABCSystem.Writeln();
 			// The score, from 0 to 10, indexes the rating table directly. For example, 7 correct
 			// answers shows myResult[7].
