@@ -78,10 +78,8 @@ namespace CountryQuiz
 			int inA;
 			inA = ioA;
 			int i;
-			int lastIndex;
-			lastIndex = 9;
 			i = (int) (0);
-			if (i <= (int) (lastIndex))
+			if (i <= ROUND)
 			{
 				while (true)
 				{
@@ -95,7 +93,7 @@ namespace CountryQuiz
 					}
 					else
 						result = inA;
-					if (i >= (int) (lastIndex))
+					if (i >= ROUND)
 						break;
 					i++;
 				}
@@ -404,12 +402,10 @@ namespace CountryQuiz
 				}
 			}
 			PABCSystem.PABCSystem.Writeln();
-			int questionEnd;
-			questionEnd = (int) ROUND;
 			CurrentIndex = (int) (0);
 			// Question loop. Each pass picks an unused random country, asks for its capital, and
 			// stores the answer and the country index in the same slot.
-			if (CurrentIndex <= (int) (questionEnd))
+			if (CurrentIndex <= ROUND)
 			{
 				while (true)
 				{
@@ -424,7 +420,7 @@ namespace CountryQuiz
 					// Stored after Proof runs, so the country just asked is taken into account for
 					// the questions that follow.
 					questionNum[CurrentIndex] = (int) (CurrentQuestion);
-					if (CurrentIndex >= (int) (questionEnd))
+					if (CurrentIndex >= ROUND)
 						break;
 					CurrentIndex++;
 				}
@@ -432,10 +428,8 @@ namespace CountryQuiz
 			// The score is counted afresh in this pass, never while the questions are being asked.
 			score = (int) (0);
 			PABCSystem.PABCSystem.Writeln();
-			int answerEnd;
-			answerEnd = (int) (ROUND);
 			CurrentIndex = (int) (0);
-			if (CurrentIndex <= (int) (answerEnd))
+			if (CurrentIndex <= ROUND)
 			{
 				while (true)
 				{
@@ -445,7 +439,7 @@ namespace CountryQuiz
 					// and extra spaces also count as wrong.
 					if (answer[CurrentIndex] == city[questionNum[CurrentIndex]])
 						score++;
-					if (CurrentIndex >= (int) (answerEnd))
+					if (CurrentIndex >= ROUND)
 						break;
 					CurrentIndex++;
 				}
