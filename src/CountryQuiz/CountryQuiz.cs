@@ -78,7 +78,7 @@ namespace CountryQuiz
 			int inA;
 			inA = ioA;
 			int i;
-			i = (int) (0);
+			i = 0;
 			if (i <= ROUND)
 			{
 				while (true)
@@ -207,7 +207,7 @@ namespace CountryQuiz
 				case 1:
 				{
 					names = NAMES_EURO;
-					CurrentIndex = (int) (0);
+					CurrentIndex = 0;
 					// Each record is loaded in file order into city and country at the same index,
 					// so a country and its capital share one position.
 					PABCSystem.PABCSystem.Assign(DataFile, "Euro countries.txt");
@@ -231,7 +231,7 @@ namespace CountryQuiz
 				case 2:
 				{
 					names = NAMES_ASIA;
-					CurrentIndex = (int) (0);
+					CurrentIndex = 0;
 					PABCSystem.PABCSystem.Assign(DataFile, "Asia countries.txt");
 					PABCSystem.PABCSystem.Reset(DataFile);
 					while (true)
@@ -253,7 +253,7 @@ namespace CountryQuiz
 				case 3:
 				{
 					names = NAMES_AFRICA;
-					CurrentIndex = (int) (0);
+					CurrentIndex = 0;
 					PABCSystem.PABCSystem.Assign(DataFile, "Africa countries.txt");
 					PABCSystem.PABCSystem.Reset(DataFile);
 					while (true)
@@ -275,7 +275,7 @@ namespace CountryQuiz
 				case 4:
 				{
 					names = NAMES_AMERICA;
-					CurrentIndex = (int) (0);
+					CurrentIndex = 0;
 					PABCSystem.PABCSystem.Assign(DataFile, "America countries.txt");
 					PABCSystem.PABCSystem.Reset(DataFile);
 					while (true)
@@ -297,7 +297,7 @@ namespace CountryQuiz
 				case 5:
 				{
 					names = NAMES_OCEANIA;
-					CurrentIndex = (int) (0);
+					CurrentIndex = 0;
 					PABCSystem.PABCSystem.Assign(DataFile, "Oceania countries.txt");
 					PABCSystem.PABCSystem.Reset(DataFile);
 					while (true)
@@ -321,7 +321,7 @@ namespace CountryQuiz
 					names = NAMES_WORLD;
 					// CurrentIndex is reset only once here and not between files. The five files
 					// are appended one after another, so indices run on across regions up to 224.
-					CurrentIndex = (int) (0);
+					CurrentIndex = 0;
 					PABCSystem.PABCSystem.Assign(DataFile, "Euro countries.txt");
 					PABCSystem.PABCSystem.Reset(DataFile);
 					while (true)
@@ -402,7 +402,7 @@ namespace CountryQuiz
 				}
 			}
 			PABCSystem.PABCSystem.Writeln();
-			CurrentIndex = (int) (0);
+			CurrentIndex = 0;
 			// Question loop. Each pass picks an unused random country, asks for its capital, and
 			// stores the answer and the country index in the same slot.
 			if (CurrentIndex <= ROUND)
@@ -413,27 +413,27 @@ namespace CountryQuiz
 					// Proof is given a clone, so the recursive search never writes to the live
 					// list of asked questions.
 					CurrentQuestion = Proof(questionNum.Clone(), ref CurrentQuestion);
-					QuestionLine = new object[] {(int) (CurrentIndex + 1), ". Назовите столицу государства ", country[CurrentQuestion], " и нажмите \"Enter\""};
+					QuestionLine = new object[] {CurrentIndex + 1, ". Назовите столицу государства ", country[CurrentQuestion], " и нажмите \"Enter\""};
 					PABCSystem.PABCSystem.Writeln(QuestionLine);
 					PABCSystem.PABCSystem.Read(ref answer.NullBasedArray[CurrentIndex]);
 					PABCSystem.PABCSystem.Readln();
 					// Stored after Proof runs, so the country just asked is taken into account for
 					// the questions that follow.
-					questionNum[CurrentIndex] = (int) (CurrentQuestion);
+					questionNum[CurrentIndex] = CurrentQuestion;
 					if (CurrentIndex >= ROUND)
 						break;
 					CurrentIndex++;
 				}
 			}
 			// The score is counted afresh in this pass, never while the questions are being asked.
-			score = (int) (0);
+			score = 0;
 			PABCSystem.PABCSystem.Writeln();
-			CurrentIndex = (int) (0);
+			CurrentIndex = 0;
 			if (CurrentIndex <= ROUND)
 			{
 				while (true)
 				{
-					AnswerLine = new object[] {(int) (CurrentIndex + 1), ". Ваш ответ: ", answer[CurrentIndex], ", Правильный ответ: ", city[questionNum[CurrentIndex]]};
+					AnswerLine = new object[] {CurrentIndex + 1, ". Ваш ответ: ", answer[CurrentIndex], ", Правильный ответ: ", city[questionNum[CurrentIndex]]};
 					PABCSystem.PABCSystem.Writeln(AnswerLine);
 					// Ordinal, case-sensitive string comparison. "paris" does not match "Paris",
 					// and extra spaces also count as wrong.
@@ -446,7 +446,7 @@ namespace CountryQuiz
 			}
 			PABCSystem.PABCSystem.Assign(fResult, "result.txt");
 			PABCSystem.PABCSystem.Reset(fResult);
-			resultIndex = (int) (0);
+			resultIndex = 0;
 			while (true)
 			{
 				if (PABCSystem.PABCSystem.Eof(fResult))
