@@ -39,16 +39,16 @@ namespace CountryQuiz
 		{
 			get
 			{
-				return NullBasedArray[param - 0];
+				return NullBasedArray[param];
 			}
 			set
 			{
-				NullBasedArray[param - 0] = value;
+				NullBasedArray[param] = value;
 			}
 		}
 		public IEnumerator GetEnumerator()
 		{
-			return ((IEnumerable) NullBasedArray).GetEnumerator();
+			return NullBasedArray.GetEnumerator();
 		}
 		IEnumerator<int> IEnumerable<int>.GetEnumerator()
 		{
@@ -115,16 +115,16 @@ namespace CountryQuiz
 		{
 			get
 			{
-				return NullBasedArray[param - 0];
+				return NullBasedArray[param];
 			}
 			set
 			{
-				NullBasedArray[param - 0] = value;
+				NullBasedArray[param] = value;
 			}
 		}
 		public IEnumerator GetEnumerator()
 		{
-			return ((IEnumerable) NullBasedArray).GetEnumerator();
+			return NullBasedArray.GetEnumerator();
 		}
 		IEnumerator<String> IEnumerable<String>.GetEnumerator()
 		{
@@ -186,16 +186,16 @@ namespace CountryQuiz
 		{
 			get
 			{
-				return NullBasedArray[param - 0];
+				return NullBasedArray[param];
 			}
 			set
 			{
-				NullBasedArray[param - 0] = value;
+				NullBasedArray[param] = value;
 			}
 		}
 		public IEnumerator GetEnumerator()
 		{
-			return ((IEnumerable) NullBasedArray).GetEnumerator();
+			return NullBasedArray.GetEnumerator();
 		}
 		IEnumerator<String> IEnumerable<String>.GetEnumerator()
 		{
@@ -253,16 +253,16 @@ namespace CountryQuiz
 		{
 			get
 			{
-				return NullBasedArray[param - 0];
+				return NullBasedArray[param];
 			}
 			set
 			{
-				NullBasedArray[param - 0] = value;
+				NullBasedArray[param] = value;
 			}
 		}
 		public IEnumerator GetEnumerator()
 		{
-			return ((IEnumerable) NullBasedArray).GetEnumerator();
+			return NullBasedArray.GetEnumerator();
 		}
 		IEnumerator<String> IEnumerable<String>.GetEnumerator()
 		{
@@ -320,16 +320,16 @@ namespace CountryQuiz
 		{
 			get
 			{
-				return NullBasedArray[param - 0];
+				return NullBasedArray[param];
 			}
 			set
 			{
-				NullBasedArray[param - 0] = value;
+				NullBasedArray[param] = value;
 			}
 		}
 		public IEnumerator GetEnumerator()
 		{
-			return ((IEnumerable) NullBasedArray).GetEnumerator();
+			return NullBasedArray.GetEnumerator();
 		}
 		IEnumerator<String> IEnumerable<String>.GetEnumerator()
 		{
