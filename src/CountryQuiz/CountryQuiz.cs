@@ -46,23 +46,19 @@ namespace CountryQuiz
 		/// </summary>
 		public static int Continent(ref int ioChoose)
 		{
-			int result;
-			int inChoose;
-			inChoose = ioChoose;
 			int newChoose = 0;
 			// Valid choices are 1 to 6. Six is the whole-world option, which loads all five files.
-			if (((inChoose < 1) || (inChoose > 6)))
+			if (ioChoose < 1 || ioChoose > 6)
 			{
 				PABCSystem.PABCSystem.Writeln("Ошибка! Введите требуемое число:");
 				PABCSystem.PABCSystem.Writeln("Для выбора Европы - \"1\", для выбора Азии - \"2\", для выбора Африки - \"3\", для выбора Америки (Северной и Южной) - \"4\", для выбора Океании - \"5\", для выбора всего мира - \"6\"");
 				PABCSystem.PABCSystem.Read(ref newChoose);
 				PABCSystem.PABCSystem.Readln();
-				result = Continent(ref newChoose);
-				return result;
+				return Continent(ref newChoose);
 				
 			}
 			else
-				return inChoose;
+				return ioChoose;
 		}
 		
 		
