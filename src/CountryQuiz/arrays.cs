@@ -7,14 +7,14 @@ using PABCSystem;
 
 namespace CountryQuiz
 {
+	/// <summary>
+	/// Fixed-size wrapper over 10 ints holding the country index asked in each round. It is
+	/// indexed from zero.
+	/// </summary>
 	public sealed partial class tQuestionNum : IEnumerable, IEnumerable<int>
 	{
 		public int[] NullBasedArray;
 		
-		/// <summary>
-		/// Fixed-size wrapper over 10 ints holding the country index asked in each round. It is
-		/// indexed from zero.
-		/// </summary>
 		void InitComplexTypes()
 		{
 		}
